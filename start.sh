@@ -3,11 +3,11 @@
 # fastcgi-mono-server4 runs the site, nginx in the foreground hands it every request. Ctrl-C stops both.
 set -e
 root="$(cd "$(dirname "$0")" && pwd)"
-site="$root/002_WebApplicationTestAfKlodsLibrary/src"
+site="$root/WebApplicationTestAfKlodsLibrary"
 port="${PORT:-8080}"
 fastcgi_port="${FASTCGI_PORT:-9000}"
 
-dotnet build "$root/002_WebApplicationTestAfKlodsLibrary" -nologo -v q
+dotnet build "$root/WebApplicationTestAfKlodsLibrary" -nologo -v q
 
 run="$(mktemp -d)"
 chmod 755 "$run"
