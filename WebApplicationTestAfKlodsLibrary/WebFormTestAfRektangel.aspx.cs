@@ -19,10 +19,9 @@ namespace WebApplicationTestAfKlodsLibraryKlads
             // The log is cleared so each click shows only its own output.
             TbxLog.Text = "";
             Rektangel r = new Rektangel(10f, 20f);
-            float bredde = r.Bredde;
             // F2 gives two decimals, while the later lines use the default float formatting, so
             // the same value can appear in two forms.
-            TbxLog.Text += "Bredde:" + bredde.ToString("F2") + " Længde:" + r.Længde.ToString("F2") + Environment.NewLine;
+            TbxLog.Text += "Bredde:" + r.Bredde.ToString("F2") + " Længde:" + r.Længde.ToString("F2") + Environment.NewLine;
 
             TbxLog.Text += "Areal():" + r.BeregnAreal() + Environment.NewLine;
 
